@@ -284,7 +284,7 @@ namespace Belvino.AppInstaller.Controls
                 {
                     IsInstalledProductCorrect = false;
                     LocalSvnUrl = null;
-                   LocalSvnRevision = 127;
+                   LocalSvnRevision = -127;
                     ActionLst.Clear();
                 }
 
@@ -795,7 +795,7 @@ namespace Belvino.AppInstaller.Controls
                     string afterPath = Path.Combine(LocalFolder, action.AfterExeName);
                     // The after-helper is only told where the old configuration lies when a merge
                     // entry targets site\web.config; otherwise it gets no extra argument.
-                    StartFile(afterPath, lstMergeData.Where(m => m.DestinationFilePathLst.Contains(@"site\web.config") && m.SourceFilePath != null).FirstOrDefault()?.SourceFilePath);
+                    StartFile(afterPath, lstMergeData.Where(m => m.DestinationFilePathLst.Contains(Path.Combine(LocalFolder, @"site\web.config")) && m.SourceFilePath != null).FirstOrDefault()?.SourceFilePath);
                 }
             }
 
@@ -1234,7 +1234,7 @@ namespace Belvino.AppInstaller.Controls
 
 
                     window.ShowDialog();
-                    if (window.CloseAction == WindowResult.OK && window.SelectedRevision != null)
+                    if (window.CloseAction == WindowCloseAction.Ok && window.SelectedRevision != null)
                     {
                         ProvideEnvironmentCheck();
 
@@ -1273,7 +1273,7 @@ namespace Belvino.AppInstaller.Controls
                 InstallSelectionWindow window = new InstallSelectionWindow(allowedLst, Product, this.MainWindow.BlockCustomizedUpdates, this.MainWindow.CustomizedUpdatesPassword);
 
                 window.ShowDialog();
-                if (window.CloseAction == WindowResult.OK && window.SelectedRevision != null)
+                if (window.CloseAction == WindowCloseAction.Ok && window.SelectedRevision != null)
                 {
                     ProvideEnvironmentCheck();
                     if (ProvideNetVersionCheck(window.SelectedRevision))
@@ -1313,7 +1313,7 @@ namespace Belvino.AppInstaller.Controls
                     InstallSelectionWindow window = new InstallSelectionWindow(rev, Product, this.MainWindow.BlockCustomizedUpdates, this.MainWindow.CustomizedUpdatesPassword);
 
                     window.ShowDialog();
-                    if (window.CloseAction == WindowResult.OK && window.SelectedRevision != null)
+                    if (window.CloseAction == WindowCloseAction.Ok && window.SelectedRevision != null)
                     {
                         this.MainWindow.SwitchLoadingProcess(true, string.Format("Reinstalling {0} v.{1}", ProductName, window.SelectedRevision.ProductVersion));
 
