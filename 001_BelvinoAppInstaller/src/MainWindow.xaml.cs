@@ -397,6 +397,7 @@ namespace Belvino.AppInstaller
                             currentFolder = SettingsUtils.GetDefaultLocalFolder(appTile.Name);
                             settingLst = new List<SettingsInfo>();
                             settingLst.Add(new SettingsInfo(currentFolder, false));
+                            isWizard = false;
                         }
 
                         string currentUrl = null;

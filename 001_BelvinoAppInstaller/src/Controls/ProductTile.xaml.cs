@@ -491,6 +491,7 @@ namespace Belvino.AppInstaller.Controls
                     bmi.BeginInit();
                     bmi.StreamSource = stream;
                     bmi.EndInit();
+                    imgLogo.Source = bmi;
                 }
                 catch (Exception)
                 {
@@ -510,6 +511,7 @@ namespace Belvino.AppInstaller.Controls
             bmi.UriSource = new System.Uri(@"pack://application:,,,/Belvino.AppInstaller;component/Styles/Resources/DefaultProdLofo.png");
 
             bmi.EndInit();
+            imgLogo.Source = bmi;
         }
 
         /// <summary>
@@ -559,8 +561,13 @@ namespace Belvino.AppInstaller.Controls
                 if (hasLockFile)
                 {
                     // The check runs again here, so the file named is one still locked now and may
-                    // differ from the one that kept the loop going.
-                    res = new ErrorHandler(new Exception(UtilPathLst.Where(f => IsFileLocked(f)).First() + " is locked by another process."));
+                    // differ from the one that kept the loop going; when none is locked any more,
+                    // there is no error.
+                    string lockedFile = UtilPathLst.Where(f => IsFileLocked(f)).FirstOrDefault();
+                    if (lockedFile != null)
+                    {
+                        res = new ErrorHandler(new Exception(lockedFile + " is locked by another process."));
+                    }
                 }
             }
 
@@ -604,6 +611,13 @@ namespace Belvino.AppInstaller.Controls
 
             string[] arguments = new string[3] { folderPath, productName, isSandbox };
             string[] argumentsLR = new string[5] { folderPath, productName, isSandbox, market, customer };
+
+            // The old configuration path, when given, follows as one extra last argument.
+            if (oldConfigPath != null)
+            {
+                arguments = arguments.Concat(new[] { QuoteArgument(oldConfigPath) }).ToArray();
+                argumentsLR = argumentsLR.Concat(new[] { QuoteArgument(oldConfigPath) }).ToArray();
+            }
 
             // The revision chosen for install decides how many arguments the helpers get: below
             // 1205 they receive folder, product name and sandbox flag; from 1205 on, market and
@@ -666,7 +680,7 @@ namespace Belvino.AppInstaller.Controls
 
                 if (File.Exists(tempBackupPath))
                 {
-                    File.Move(tempBackupPath,backupPath);
+                    SVNMergeUtils.RenameFile(tempBackupPath, backupPath, true);
                 }
                 
             }
@@ -676,7 +690,7 @@ namespace Belvino.AppInstaller.Controls
                 // Each merge-scheme source file that exists is moved into the temp folder before
                 // the sync so the server copy does not overwrite the local settings; after the
                 // sync it is merged back into its destination files. One failed move stops the
-                // loop and skips the sync.
+                // loop, moves the files already set aside back and skips the sync.
                 foreach (var mergeData in SVNMergeUtils.MergeSchemeInfoLst)
                 {
                     var old = Path.Combine(LocalFolder, mergeData.SourceFilePath);
@@ -700,6 +714,10 @@ namespace Belvino.AppInstaller.Controls
                         }
                         catch (Exception ex)
                         {
+                            foreach (var moved in lstMergeData)
+                            {
+                                SVNMergeUtils.RenameFile(moved.SourceFilePath, Path.Combine(LocalFolder, moved.SourceFilePath.Substring(TempFolder.Length + 1)), true);
+                            }
                             res = new ErrorHandler(ex, "Cannot rename configuration files");
                             break;
                         }                        
@@ -708,7 +726,10 @@ namespace Belvino.AppInstaller.Controls
 
                 // Files the server will newly add are listed and moved into the temp folder first;
                 // they are moved back after a successful sync.
-                lstAddFilePath = SVNMergeUtils.GetAddedFilesInTemp(Engine.Instance.GetNewlyAddedFilePathes(Product.SvnLogin, Product.SvnPassword, LocalFolder, Product.SvnServerUrl), LocalFolder, TempFolder);
+                if (!res.HasErrors)
+                {
+                    lstAddFilePath = SVNMergeUtils.GetAddedFilesInTemp(Engine.Instance.GetNewlyAddedFilePathes(Product.SvnLogin, Product.SvnPassword, LocalFolder, Product.SvnServerUrl), LocalFolder, TempFolder);
+                }
             }
 
 
@@ -1020,8 +1041,9 @@ namespace Belvino.AppInstaller.Controls
             if (!newRevision.IsHidden)
             { 
                 // A hidden revision is never offered. Others qualify when every update is allowed,
-                // or when other releases are permitted and its release is in the allowed list.
-                if (MainWindow.UpdateAll || (allowOtherReleases && MainWindow.AllowedReleaseLst.Contains(newRevision.ProductRelease)))
+                // or when other releases are permitted and its release is in the allowed list, or,
+                // when they are not, its release is the installed one.
+                if (MainWindow.UpdateAll || (allowOtherReleases ? MainWindow.AllowedReleaseLst.Contains(newRevision.ProductRelease) : CurrentRevision != null && newRevision.ProductRelease == CurrentRevision.ProductRelease))
                 {
                     // The installed revision itself never counts, and a revision whose version
                     // does not parse is skipped.
