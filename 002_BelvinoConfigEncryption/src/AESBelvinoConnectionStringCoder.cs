@@ -117,10 +117,8 @@ namespace Belvino.Config.Encryption
 
         private void ReadKey(string key, string keyIV)
         {
-            string aesKey = key;
-            string aesKeyIV = keyIV;
-            aes.Key = HexToByte(aesKey);
-            aes.IV = HexToByte(aesKeyIV);
+            aes.Key = HexToByte(key);
+            aes.IV = HexToByte(keyIV);
         }
 
         private string ByteToHex(byte[] byteArray)

@@ -71,7 +71,7 @@ namespace Belvino.Config.Encryption
             return encryptionRes;
         }
 
-        public static EncryptionResult Encrypt(string key, string keyIsEncrypted, Func<string, string> fStringEcrypt, Func<string, string> fStringDecrypt, Func<Configuration> getConfig, Action<Configuration> saveConfig, out Exception error)
+        public static EncryptionResult Encrypt(string key, string keyIsEncrypted, Func<string, string> fStringEncrypt, Func<string, string> fStringDecrypt, Func<Configuration> getConfig, Action<Configuration> saveConfig, out Exception error)
         {
             var config = getConfig();
 
@@ -79,7 +79,7 @@ namespace Belvino.Config.Encryption
             Func<string> fGetValue = () => ConfigFile.GetStringValue(config, key);
             Action<string> fApplyValue = val => ConfigFile.ApplyStringValue(config, key, val);
 
-            var encryptionRes = SettingValueEncryptor.Encrypt(fIsEncrypted, fGetValue, fApplyValue, fStringEcrypt, fStringDecrypt, out error);
+            var encryptionRes = SettingValueEncryptor.Encrypt(fIsEncrypted, fGetValue, fApplyValue, fStringEncrypt, fStringDecrypt, out error);
 
             // write configuration to config file
             if (encryptionRes == EncryptionResult.ENCRYPTED || encryptionRes == EncryptionResult.DISCLOSED)

@@ -41,13 +41,12 @@ namespace Belvino.Config.Encryption
                 Action fDecrypt = () => { sectionConnStr.SectionInformation.UnprotectSection(); };
                 Action fDisclose = () =>
                 {
-                    var connStr = sectionConnStr as ConnectionStringsSection;
-                    if (connStr == null)
+                    if (sectionConnStr == null)
                     {
                         throw new Exception($"Received section is not ConnectionStringsSection");
                     }
 
-                    foreach (ConnectionStringSettings conn in connStr.ConnectionStrings)
+                    foreach (ConnectionStringSettings conn in sectionConnStr.ConnectionStrings)
                     {
                         var sqlConnStrBuilder = new SqlConnectionStringBuilder(conn.ConnectionString);
 

@@ -31,7 +31,7 @@ namespace Belvino.Config.Encryption
         }
 
 
-        public static EncryptionResult Encrypt(Func<bool> fIsEncryptionNeeded, Func<string> getValue, Action<string> applyValue, Func<string, string> fStringEcrypt, Func<string, string> fStringDecrypt, out Exception error)
+        public static EncryptionResult Encrypt(Func<bool> fIsEncryptionNeeded, Func<string> getValue, Action<string> applyValue, Func<string, string> fStringEncrypt, Func<string, string> fStringDecrypt, out Exception error)
         {
             error = null;
             var res = EncryptionResult.NONE;
@@ -44,7 +44,7 @@ namespace Belvino.Config.Encryption
 
                 Action fEncrypt = () =>
                 {
-                    var encryptedStr = GetMaskedString(fStringEcrypt.Invoke(strValue));
+                    var encryptedStr = GetMaskedString(fStringEncrypt.Invoke(strValue));
                     applyValue.Invoke(encryptedStr);
                 };
 

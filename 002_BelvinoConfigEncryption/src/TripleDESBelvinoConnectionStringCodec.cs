@@ -108,10 +108,8 @@ namespace Belvino.Config.Encryption
 
         private void ReadKey(string key, string keyIV)
         {
-            string aesKey = key;
-            string aesKeyIV = keyIV;
-            des.Key = HexToByte(aesKey);
-            des.IV = HexToByte(aesKeyIV);
+            des.Key = HexToByte(key);
+            des.IV = HexToByte(keyIV);
         }
 
         private string ByteToHex(byte[] byteArray)
