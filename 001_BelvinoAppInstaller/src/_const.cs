@@ -31,18 +31,18 @@ namespace Belvino.AppInstaller
         public const string C_Settings_File_Name = "settings.xml";
         public const string C_Settings_XML_Root_Customer = "Customer";
         public const string C_Settings_XML_Root = "Settings";
-        public const string C_Settings_XML_AppTile_Nme = "Application";
+        public const string C_Settings_XML_AppTile_Name = "Application";
         public const string C_Settings_XML_Attribute_ID = "ID";
         public const string C_Settings_XML_Attribute_IsWizard = "IsWizard";
         public const string C_Settings_XML_Attribute_Name = "Name";
-        public const string C_Settings_XML_FolderInfo_Nme = "FolderInfo";
+        public const string C_Settings_XML_FolderInfo_Name = "FolderInfo";
         /// <summary>
         /// LocalPath and Folder name the same folder attribute under two spellings, so renaming
         /// either changes which settings files are read.
         /// </summary>
         public const string C_Settings_XML_Attribute_Folder_Old = "LocalPath";
         public const string C_Settings_XML_Attribute_Folder = "Folder";
-        public const string C_Settings_XML_Key_AllowEncription = "AllowConnectionStringEncryption";
+        public const string C_Settings_XML_Key_AllowEncryption = "AllowConnectionStringEncryption";
         /// <summary>
         /// The trailing backslash lets a name be appended directly, which is what C_FileNameFormat
         /// expects.
@@ -53,7 +53,7 @@ namespace Belvino.AppInstaller
         public const string C_Folder_Msg = "An installation of {0} has not been detected in the folder selected. Do you wish to proceed?";
         public const string C_Msg_Uninstall = "{0} has been installed by the Installation Wizard, please uninstall the application from the Control Panel";
         public const string C_Msg_Reinstall = "{0} has been installed by the Installation Wizard, please uninstall the application from the Control Panel and re-run the Installation Wizard";
-        public const string C_URL_Provacy = "https://www.vendor.example/privacy/";
+        public const string C_URL_Privacy = "https://www.vendor.example/privacy/";
         /// <summary>
         /// This path is relative, with no leading separator, so it can be combined with an install
         /// folder.

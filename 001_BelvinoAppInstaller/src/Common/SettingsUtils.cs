@@ -66,10 +66,10 @@ namespace Belvino.AppInstaller.Common
             }
 
             var settingLstDic = new Dictionary<Guid, List<SettingsInfo>>();
-            foreach (var appElement in customerElement.Elements(_const.C_Settings_XML_AppTile_Nme))
+            foreach (var appElement in customerElement.Elements(_const.C_Settings_XML_AppTile_Name))
             {
                 // Older files name the folder attribute LocalPath.
-                var settingLst = appElement.Elements(_const.C_Settings_XML_FolderInfo_Nme)
+                var settingLst = appElement.Elements(_const.C_Settings_XML_FolderInfo_Name)
                     .Select(f => new SettingsInfo((string)f.Attribute(_const.C_Settings_XML_Attribute_Folder) ?? (string)f.Attribute(_const.C_Settings_XML_Attribute_Folder_Old),
                                                   (bool?)f.Attribute(_const.C_Settings_XML_Attribute_IsWizard) ?? false))
                     .Where(set => set.FolderPath != null).ToList();
@@ -108,9 +108,9 @@ namespace Belvino.AppInstaller.Common
 
             doc.Root.Add(new XElement(_const.C_Settings_XML_Root_Customer,
                 new XAttribute(_const.C_Settings_XML_Attribute_Name, customer),
-                settingLstDic.Select(pair => new XElement(_const.C_Settings_XML_AppTile_Nme,
+                settingLstDic.Select(pair => new XElement(_const.C_Settings_XML_AppTile_Name,
                     new XAttribute(_const.C_Settings_XML_Attribute_ID, pair.Key),
-                    pair.Value.Select(set => new XElement(_const.C_Settings_XML_FolderInfo_Nme,
+                    pair.Value.Select(set => new XElement(_const.C_Settings_XML_FolderInfo_Name,
                         new XAttribute(_const.C_Settings_XML_Attribute_Folder, set.FolderPath),
                         new XAttribute(_const.C_Settings_XML_Attribute_IsWizard, set.IsWizard)))))));
 
