@@ -196,7 +196,7 @@ namespace Belvino.AppInstaller
                 else
                 {
                     AlertWindow alert = new AlertWindow();
-                    alert.UpdateContent("Run this product under Administrator permissions");
+                    alert.UpdateContent(_const.C_Message_Admin);
                     alert.ShowDialog();
                     Close();
                 }
@@ -346,13 +346,11 @@ namespace Belvino.AppInstaller
             {
                 SwitchLoadingProcess(false, null);
 
-                string msg = null;
                 // The check is case-insensitive, so any server message mentioning "version" gets
                 // the download-link alert instead of the plain one.
                 if (m_productResult.Message.ToLower().Contains("version"))
                 {
-                    msg = "Product Updater is out of date.\nPlease contact BELVINO Support or download the latest version ";
-                    ShowVersionAlert(msg);
+                    ShowVersionAlert(_const.C_Message_Version);
                 }
                 else
                 {

@@ -22,7 +22,7 @@ using System.Windows.Media.Imaging;
 
 namespace Belvino.AppInstaller.Controls
 {
-    [DebuggerDisplay("ID = {Product.ID}" + "  " + "Wizard = {IsWizardInstall}")]
+    [DebuggerDisplay("ID = {Product.ID}  Wizard = {IsWizardInstall}")]
     public partial class ProductTile : UserControl
     {
         public static readonly DependencyProperty ProductNameProperty =
@@ -229,7 +229,7 @@ namespace Belvino.AppInstaller.Controls
                 // Runs on a worker thread, so the error is shown through the dispatcher.
                 this.Dispatcher.BeginInvoke(new Action(() =>
                                                        {
-                                                           MainWindow.HandleError(error.InnerException, "Cannot connect to the online licensing server.\nPlease try again or contact BELVINO Support.", ProductName);
+                                                           MainWindow.HandleError(error.InnerException, _const.C_Message_Cloud, ProductName);
                                                        }));
 
             }
@@ -304,15 +304,15 @@ namespace Belvino.AppInstaller.Controls
         void BuildButtons()
         {
             pnlButtons.Children.Clear();
-            MetroButton btnFolder = this.FindResource("btnFolder") as MetroButton;
-            if (btnFolder != null)
+            MetroButton button = this.FindResource("btnFolder") as MetroButton;
+            if (button != null)
             {
-                pnlButtons.Children.Add(btnFolder);
+                pnlButtons.Children.Add(button);
             }
 
             foreach (var item in ActionLst)
             {
-                btnFolder = null;
+                button = null;
 
                 switch (item.Action)
                 {
@@ -322,12 +322,12 @@ namespace Belvino.AppInstaller.Controls
                         // filter. Wizard installs never get the button.
                         if (LocalSvnRevision < 0 && IsDirectoryEmpty(LocalFolder) && Product.SvnRevisionLst.Where(vers => IsNewVersionGreaterEqual(vers,true)).Any())
                         {
-                           btnFolder = IsWizardInstall ? null : this.FindResource("btnInstall") as MetroButton; 
+                           button = IsWizardInstall ? null : this.FindResource("btnInstall") as MetroButton; 
                             
                         }
                         break;
                     case TileActionEnum.Reinstall:
-                        btnFolder = this.FindResource("btnReinstall") as MetroButton;
+                        button = this.FindResource("btnReinstall") as MetroButton;
                         break;
                     case TileActionEnum.Update:
                         if (Product.SvnRevisionLst.Count() > 0)
@@ -354,25 +354,25 @@ namespace Belvino.AppInstaller.Controls
 
                             if (upLst != null && upLst.Count > 0)
                             {
-                                btnFolder = this.FindResource("btnUpdate") as MetroButton;
+                                button = this.FindResource("btnUpdate") as MetroButton;
                             }
                         }
 
                         break;
                     case TileActionEnum.Repair:
-                        btnFolder = this.FindResource("btnRepair") as MetroButton;
+                        button = this.FindResource("btnRepair") as MetroButton;
                         break;
                     case TileActionEnum.Uninstall:
-                        btnFolder = this.FindResource("btnRemove") as MetroButton;
+                        button = this.FindResource("btnRemove") as MetroButton;
                         break;
                     default:
                         break;
                 }
 
-                if (btnFolder != null)
+                if (button != null)
                 {
-                    SetAppTileActionInfo(btnFolder, item);
-                    pnlButtons.Children.Add(btnFolder);
+                    SetAppTileActionInfo(button, item);
+                    pnlButtons.Children.Add(button);
                 }
             }
 
@@ -387,9 +387,9 @@ namespace Belvino.AppInstaller.Controls
             {
                 // For module 2 with no environment chosen, the previous installation's environment
                 // is reused: anything other than "Production" is shown as "Sandbox".
-                if (Product.ModuleID == 2 && PrevInstalledProduct != null && !string.IsNullOrEmpty(PrevInstalledProduct.Environment))
+                if (Product.ModuleID == _const.C_Module_ME_ID && PrevInstalledProduct != null && !string.IsNullOrEmpty(PrevInstalledProduct.Environment))
                 {
-                    Product.Environment = PrevInstalledProduct.Environment != "Production" ? "Sandbox" : "Production";
+                    Product.Environment = PrevInstalledProduct.Environment != _const.C_Environment_Live ? _const.C_Environment_Sandbox : _const.C_Environment_Live;
                     if (Product.Environment != null)
                     {
                         tblEnvironment.Visibility = System.Windows.Visibility.Visible;
@@ -454,7 +454,6 @@ namespace Belvino.AppInstaller.Controls
 
             if (modified)
             {
-                modified = true;
                 MainBorder.BorderThickness = new Thickness(0, 0, 0, 0);
                 tblErrorMsg.Visibility = Visibility.Collapsed;
             }
@@ -604,7 +603,7 @@ namespace Belvino.AppInstaller.Controls
             string productName = QuoteArgument(Product.Name);
             // Quoted as "True" or "False"; anything other than exactly "Sandbox", including null,
             // gives "False".
-            string isSandbox = "\"" + (Product.Environment=="Sandbox").ToString() + "\"";
+            string isSandbox = "\"" + (Product.Environment == _const.C_Environment_Sandbox).ToString() + "\"";
             string market = QuoteArgument(MainWindow.Market);
             string customer = QuoteArgument(Customer);
 
@@ -660,7 +659,7 @@ namespace Belvino.AppInstaller.Controls
         void SynchronizeFolder(long revision, string errMsg, AppTileActionInfo action)
         {
             List<MergeSchemeInfo> lstMergeData = new List<MergeSchemeInfo>();
-            MergeSchemeInfo schemInfo = null;
+            MergeSchemeInfo schemeInfo = null;
             List<string> lstAddFilePath = null;
             // The previous and next revisions are captured before anything on disk changes, so the
             // action log reports the state from before the sync even after LocalSvnRevision is
@@ -676,7 +675,7 @@ namespace Belvino.AppInstaller.Controls
                 // it is moved back over VisualPlanner.exe.Config once the before-helper has run.
                 // The name holds True or False for sandbox and the date as yyyyMMdd.
                 string backupPath = Path.Combine(LocalFolder, "VisualPlanner.exe.Config");
-                string tempBackupPath = Path.Combine(LocalFolder, string.Format("VisualPlanner.exe_{0}_{1}.Config", Product.Environment == "Sandbox", DateTime.Now.ToString("yyyyMMdd")));
+                string tempBackupPath = Path.Combine(LocalFolder, string.Format("VisualPlanner.exe_{0}_{1}.Config", Product.Environment == _const.C_Environment_Sandbox, DateTime.Now.ToString("yyyyMMdd")));
 
                 if (File.Exists(tempBackupPath))
                 {
@@ -700,17 +699,17 @@ namespace Belvino.AppInstaller.Controls
                         try
                         {
                             var tempPath = SVNMergeUtils.RenameFile(old, tempRenamePath, true);
-                            schemInfo = new MergeSchemeInfo
+                            schemeInfo = new MergeSchemeInfo
                                         {
-                                            SourceFilePath = @tempPath,
+                                            SourceFilePath = tempPath,
                                             DestinationFilePathLst = new List<string>()
                                         };
 
                             foreach (var path in mergeData.DestinationFilePathLst)
                             {
-                                schemInfo.DestinationFilePathLst.Add(Path.Combine(LocalFolder, path));
+                                schemeInfo.DestinationFilePathLst.Add(Path.Combine(LocalFolder, path));
                             }
-                            lstMergeData.Add(schemInfo);
+                            lstMergeData.Add(schemeInfo);
                         }
                         catch (Exception ex)
                         {
@@ -816,7 +815,7 @@ namespace Belvino.AppInstaller.Controls
                     string afterPath = Path.Combine(LocalFolder, action.AfterExeName);
                     // The after-helper is only told where the old configuration lies when a merge
                     // entry targets site\web.config; otherwise it gets no extra argument.
-                    StartFile(afterPath, lstMergeData.Where(m => m.DestinationFilePathLst.Contains(Path.Combine(LocalFolder, @"site\web.config")) && m.SourceFilePath != null).FirstOrDefault()?.SourceFilePath);
+                    StartFile(afterPath, lstMergeData.Where(m => m.DestinationFilePathLst.Contains(Path.Combine(LocalFolder, _const.C_Path_WebConfig_ME)) && m.SourceFilePath != null).FirstOrDefault()?.SourceFilePath);
                 }
             }
 
@@ -864,7 +863,7 @@ namespace Belvino.AppInstaller.Controls
             MainWindow.SwitchLoadingProcess(false, string.Empty);
             if (res.HasErrors)
             {
-                MainWindow.HandleError(res.InnerException, string.Format("An error occurred during the uninstall of {0}.\nPlease contact BELVINO Support", ProductName), null);
+                MainWindow.HandleError(res.InnerException, string.Format(_const.C_Message_Process_Remove, ProductName), null);
             }
             else
             {
@@ -1109,7 +1108,7 @@ namespace Belvino.AppInstaller.Controls
         void StoreLogInfo(TileActionEnum action)
         {
             WCFEngine.StoreActionLog(Customer, Domain, Environment.MachineName, LocalFolder, Product.ID, action, m_prevRevision, m_nextRevision,
-                Product.ModuleID == 2 ? Product.Environment : null);
+                Product.ModuleID == _const.C_Module_ME_ID ? Product.Environment : null);
         }
 
         /// <summary>
@@ -1118,7 +1117,7 @@ namespace Belvino.AppInstaller.Controls
         /// </summary>
         void ProvideEnvironmentCheck(bool isRepair=false)
         {
-            if (Product.ModuleID == 2)
+            if (Product.ModuleID == _const.C_Module_ME_ID)
             {
                 EnvironmentSelector window = new EnvironmentSelector();
                 window.Owner = this.MainWindow;
@@ -1147,7 +1146,7 @@ namespace Belvino.AppInstaller.Controls
         
         void btnFolder_OnClick(object sender, EventArgs e)
         {
-            string message = string.Format("An installation of {0} has not been detected in the folder selected. Do you wish to proceed?", Product.Name);
+            string message = string.Format(_const.C_Folder_Msg, Product.Name);
             string oldPath = LocalFolder;
             FolderWindow window = new FolderWindow(SettingLst, message);
             window.LocalPath = LocalFolder;
@@ -1191,7 +1190,7 @@ namespace Belvino.AppInstaller.Controls
             if (IsWizardInstall)
             {
                 AlertWindow window = new AlertWindow(false);
-                window.UpdateContent(string.Format("{0} has been installed by the Installation Wizard, please uninstall the application from the Control Panel", Product.Name));
+                window.UpdateContent(string.Format(_const.C_Msg_Uninstall, Product.Name));
                 window.Owner = this.MainWindow;
                 window.ShowDialog();
             }
@@ -1225,7 +1224,7 @@ namespace Belvino.AppInstaller.Controls
 
             var action = GetAppTileActionInfo(sender as DependencyObject);
 
-            string msg = string.Format("An error occurred during the repair of {0}.\nPlease contact BELVINO Support", ProductName);
+            string msg = string.Format(_const.C_Message_Process_Repair, ProductName);
             Thread task = new Thread(() =>
             {
                 SynchronizeFolder(LocalSvnRevision, msg, action);
@@ -1268,7 +1267,7 @@ namespace Belvino.AppInstaller.Controls
 
                             var action = GetAppTileActionInfo(sender as DependencyObject);
 
-                            string msg = string.Format("An error occurred during the upgrade of {0}.\nPlease contact BELVINO Support", ProductName);
+                            string msg = string.Format(_const.C_Message_Process_Update, ProductName);
                             Thread task = new Thread(() =>
                             {
                                 SynchronizeFolder(window.SelectedRevision.SvnRevision, msg, action);
@@ -1304,7 +1303,7 @@ namespace Belvino.AppInstaller.Controls
 
                         SvnRevisionToInstall = window.SelectedRevision.SvnRevision;
                         var action = GetAppTileActionInfo(sender as DependencyObject);
-                        string msg = string.Format("An error occurred during the installation of {0}.\nPlease contact BELVINO Support", ProductName);
+                        string msg = string.Format(_const.C_Message_Process_Install, ProductName);
                         Thread task = new Thread(() =>
                         {
                             SynchronizeFolder(window.SelectedRevision.SvnRevision, msg, action);
@@ -1321,7 +1320,7 @@ namespace Belvino.AppInstaller.Controls
             if (IsWizardInstall)
             {
                 AlertWindow window = new AlertWindow(false);
-                window.UpdateContent(string.Format("{0} has been installed by the Installation Wizard, please uninstall the application from the Control Panel and re-run the Installation Wizard", Product.Name));
+                window.UpdateContent(string.Format(_const.C_Msg_Reinstall, Product.Name));
                 window.Owner = this.MainWindow;
                 window.ShowDialog();
             }
@@ -1331,7 +1330,7 @@ namespace Belvino.AppInstaller.Controls
                 {
                     // Reinstall offers every revision, hidden ones included, without the version
                     // filter.
-                    var rev = Product.SvnRevisionLst.ToList().ToList();
+                    var rev = Product.SvnRevisionLst.ToList();
                     InstallSelectionWindow window = new InstallSelectionWindow(rev, Product, this.MainWindow.BlockCustomizedUpdates, this.MainWindow.CustomizedUpdatesPassword);
 
                     window.ShowDialog();
@@ -1341,7 +1340,7 @@ namespace Belvino.AppInstaller.Controls
 
                         SvnRevisionToInstall = window.SelectedRevision.SvnRevision;
                         var action = GetAppTileActionInfo(sender as DependencyObject);
-                        string msg = string.Format("An error occurred during the reinstall of {0}.\nPlease contact BELVINO Support", ProductName);
+                        string msg = string.Format(_const.C_Message_Process_Reinstall, ProductName);
                         Thread task = new Thread(() =>
                         {
                             Reinstall(window.SelectedRevision.SvnRevision, msg, action);
